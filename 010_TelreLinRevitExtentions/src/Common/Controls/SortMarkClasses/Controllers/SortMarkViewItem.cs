@@ -1,0 +1,31 @@
+using System;
+
+namespace TelreLin.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers
+{
+    /// <summary>
+    /// Every property is a settable string, and none is validated.
+    /// </summary>
+    public class SortMarkViewItem
+    {
+        public string CurrentMark { get; set; }
+        public string NewMark { get; set; }
+        public string SortMarkId { get; set; }
+        public string LastSortMarkId { get; set; }
+        public string CalculatedSortMarkId { get; set; }
+        public string LastCalculatedSortMarkId { get; set; }
+
+        /// <summary>
+        /// Null properties print as empty text, so every label always appears; the calculated
+        /// values are labelled "Index", not by property name.
+        /// </summary>
+        public override string ToString()
+        {
+            return $"CurrentMark : {CurrentMark}" + 
+                   $", New Mark : {NewMark}" +
+                   $", Sort Mark Id : {SortMarkId}" +
+                   $", Last Sort Mark Id : {LastSortMarkId}" +
+                   $", Calculated Index : {CalculatedSortMarkId}" +
+                   $", Last Calculated Index : {LastCalculatedSortMarkId}";
+        }
+    }
+}
