@@ -8,6 +8,7 @@ namespace TelreLin.Revit.FramingExtensions4D.SortMark.BuisnessLogic.Converters
     using System.Windows.Controls;
     using System.Resources;
     using Ac.Mui;
+    using Localization = Ac.Mui.Localization;
     using System.Windows.Markup;
     using System.Windows;
     using System.Windows.Markup.Localizer;

@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace TelreLin.Wpf.Styles.CustomTemplates.LayoutTemplate
+{
+    /// <summary>
+    /// Shows one item in a single column.
+    /// </summary>
+    public class ItemSingleColumn : ContentControl
+    {
+    }
+}
