@@ -1,6 +1,11 @@
 // Stand-in for the Revit API (Autodesk.Revit.DB), which only the Revit host provides: just the members
 // that the built code calls, working in memory.
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB.ExtensibleStorage;
+using Autodesk.Revit.DB.Structure;
 
 namespace Autodesk.Revit.DB
 {
@@ -31,6 +36,30 @@ namespace Autodesk.Revit.DB
         }
 
         public Element GetElement(ElementId id) => _elements.Find(x => x.Id.Equals(id));
+
+        internal IEnumerable<Element> Elements => _elements;
+    }
+
+    public class FilteredElementCollector : IEnumerable<Element>
+    {
+        private IEnumerable<Element> _elements;
+
+        public FilteredElementCollector(Document document)
+        {
+            _elements = document.Elements;
+        }
+
+        public FilteredElementCollector OfClass(Type type)
+        {
+            _elements = _elements.Where(type.IsInstanceOfType);
+            return this;
+        }
+
+        public IList<Element> ToElements() => _elements.ToList();
+
+        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class Element
@@ -49,13 +78,108 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
 
         public string Name { get; set; }
+
+        private readonly Dictionary<Guid, Entity> _entities = new Dictionary<Guid, Entity>();
+
+        public Entity GetEntity(Schema schema) => _entities.TryGetValue(schema.GUID, out var entity) ? entity : new Entity();
+
+        public void SetEntity(Entity entity)
+        {
+            _entities[entity.Schema.GUID] = entity;
+        }
     }
 
-    public class FamilySymbol : Element
+    public class ElementType : Element
+    {
+        public ElementType(Document document) : base(document)
+        {
+        }
+
+        public string FamilyName { get; set; }
+    }
+
+    public class FamilySymbol : ElementType
     {
         public FamilySymbol(Document document) : base(document)
         {
         }
+    }
+
+    public class FamilyInstance : Element
+    {
+        public FamilyInstance(Document document, FamilySymbol symbol, StructuralType structuralType) : base(document)
+        {
+            Symbol = symbol;
+            StructuralType = structuralType;
+        }
+
+        public FamilySymbol Symbol { get; }
+
+        public StructuralType StructuralType { get; }
+    }
+
+    public class HostObjAttributes : ElementType
+    {
+        private readonly CompoundStructure _structure;
+
+        public HostObjAttributes(Document document, CompoundStructure structure) : base(document)
+        {
+            _structure = structure;
+        }
+
+        public CompoundStructure GetCompoundStructure() => _structure;
+    }
+
+    public class WallType : HostObjAttributes
+    {
+        public WallType(Document document, CompoundStructure structure) : base(document, structure)
+        {
+        }
+    }
+
+    public enum MaterialFunctionAssignment
+    {
+        None,
+        Structure,
+        Substrate,
+        Insulation,
+        Finish1,
+        Finish2,
+        Membrane,
+        StructuralDeck
+    }
+
+    public class CompoundStructureLayer
+    {
+        public CompoundStructureLayer(double width, MaterialFunctionAssignment function, ElementId materialId)
+        {
+            Width = width;
+            Function = function;
+            MaterialId = materialId;
+        }
+
+        public int LayerId { get; internal set; }
+        public double Width { get; }
+        public MaterialFunctionAssignment Function { get; }
+        public ElementId MaterialId { get; }
+    }
+
+    public class CompoundStructure
+    {
+        private readonly List<CompoundStructureLayer> _layers;
+
+        private CompoundStructure(IList<CompoundStructureLayer> layers)
+        {
+            _layers = layers.ToList();
+            for (var i = 0; i < _layers.Count; i++)
+            {
+                _layers[i].LayerId = i;
+            }
+        }
+
+        public static CompoundStructure CreateSimpleCompoundStructure(IList<CompoundStructureLayer> layers) => new CompoundStructure(layers);
+
+        public IList<CompoundStructureLayer> GetLayers() => _layers;
     }
 
     public class Dimension : Element
@@ -92,5 +216,18 @@ namespace Autodesk.Revit.DB
 
     public class Plane
     {
+    }
+}
+
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum StructuralType
+    {
+        NonStructural,
+        Beam,
+        Brace,
+        Column,
+        Footing,
+        UnknownFraming
     }
 }

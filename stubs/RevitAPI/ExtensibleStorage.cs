@@ -30,6 +30,34 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public static Schema Lookup(Guid guid) => _schemas.TryGetValue(guid, out var schema) ? schema : null;
     }
 
+    /// <summary>
+    /// The data of one schema on an element; the entity of an element that holds none is not valid.
+    /// </summary>
+    public class Entity
+    {
+        private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+
+        public Entity()
+        {
+        }
+
+        public Entity(Schema schema)
+        {
+            Schema = schema;
+        }
+
+        public Schema Schema { get; }
+
+        public bool IsValid() => Schema != null;
+
+        public T Get<T>(string fieldName) => _values.TryGetValue(fieldName, out var value) ? (T)value : default;
+
+        public void Set<T>(string fieldName, T value)
+        {
+            _values[fieldName] = value;
+        }
+    }
+
     public class FieldBuilder
     {
         public void SetDocumentation(string documentation)

@@ -1,4 +1,4 @@
-using Ac.Gui.Controls;
+using TelreLin.Utilities.WebUtils;
 using TelreLin.Revit.ReinforcementTools.RebarHost;
 using TelreLin.Revit.ReinforcementTools.RebarHost.ViewModel;
 using TelreLin.Utilities.AppDomainUtils;

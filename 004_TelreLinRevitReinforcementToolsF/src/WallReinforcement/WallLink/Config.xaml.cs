@@ -1,8 +1,8 @@
 using Autodesk.Revit.DB;
-using Ac.Gui.Controls;
+using TelreLin.Utilities.WebUtils;
 using TelreLin.Revit.ReinforcementTools.RebarHost;
 using TelreLin.Revit.ReinforcementTools.RebarHost.ViewModelHybrid;
-using TelreLin.Utilities;
+using AppDomainUtils = TelreLin.Utilities.AppDomainUtils;
 using System.Windows;
 using System.Windows.Input;
 using System.Xml.Serialization;

@@ -1,4 +1,5 @@
 using TelreLin.Common.Model;
+using TelreLin.Revit.ReinforcementTools.Events;
 using TelreLin.Revit.ReinforcementTools.RebarHost;
 using TelreLin.Revit.ReinforcementTools.RebarHost.ViewModelHybrid;
 using System;
@@ -83,22 +84,6 @@ namespace TelreLin.Revit.ReinforcementTools.Forms.WallReinforcement.WallLink
         }
 
 
-
-        /// <summary>
-        /// Carries the name of the chosen DisplayModel to ConfigurationSelected handlers.
-        /// </summary>
-        public class RebarConfigurationSelectedEventArgs : System.Windows.RoutedEventArgs
-        {
-            public string ConfigName { get; }
-
-            public RebarConfigurationSelectedEventArgs(System.Windows.RoutedEvent routedEvent, object source, string configName)
-                : base(routedEvent, source)
-            {
-                ConfigName = configName;
-            }
-        }
-
-        public delegate void ConfigurationSelectedEventHandler(object sender, RebarConfigurationSelectedEventArgs args);
 
         /// <summary>
         /// Fires on every dropdown close, even when the choice is unchanged. ConfigurationSelected
