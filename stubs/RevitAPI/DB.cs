@@ -38,6 +38,48 @@ namespace Autodesk.Revit.DB
         public Element GetElement(ElementId id) => _elements.Find(x => x.Id.Equals(id));
 
         internal IEnumerable<Element> Elements => _elements;
+
+        public bool IsModifiable { get; internal set; }
+    }
+
+    public class ElementSet
+    {
+    }
+
+    public enum TransactionStatus
+    {
+        Uninitialized,
+        Started,
+        Committed
+    }
+
+    /// <summary>
+    /// Changes to a document are made inside a started transaction; one document holds one at a time.
+    /// </summary>
+    public class Transaction
+    {
+        private readonly Document _document;
+
+        public Transaction(Document document, string name)
+        {
+            _document = document;
+        }
+
+        public TransactionStatus Start()
+        {
+            if (_document.IsModifiable)
+            {
+                throw new InvalidOperationException("The document already has an open transaction.");
+            }
+            _document.IsModifiable = true;
+            return TransactionStatus.Started;
+        }
+
+        public TransactionStatus Commit()
+        {
+            _document.IsModifiable = false;
+            return TransactionStatus.Committed;
+        }
     }
 
     public class FilteredElementCollector : IEnumerable<Element>

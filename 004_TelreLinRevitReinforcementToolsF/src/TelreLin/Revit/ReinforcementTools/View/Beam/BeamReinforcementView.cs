@@ -3,26 +3,17 @@ using System.Linq;
 using System.Windows;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using Autodesk.Windows;
 using TelreLin.CommonControls.UI.TreeConfiguration;
 using TelreLin.CommonControls.UI.TreeConfiguration.Classes;
-using TelreLin.CommonControls.UI.TreeConfiguration.Forms.TreeViewNavigator.ViewModel;
-using TelreLin.CommonTreeView.View.TreeConfiguration;
 using TelreLin.Revit.ReinforcementTools.ConfigUtilities;
 using TelreLin.Revit.ReinforcementTools.ReinforcementParameters.Model.Beam;
 using TelreLin.Revit.ReinforcementTools.Services.CMD.BeamReinforcement;
-using TelreLin.Revit.ReinforcementTools.Settings;
 using TelreLin.Revit.ReinforcementTools.View.Beamm;
 using System.Windows.Controls;
-using TelreLin.Revit.ReinforcementTools.CpmManager.Model;
-using TelreLin.Revit.ReinforcementTools.Model.MainWindow.CloudStorageProvider;
-using TelreLin.Revit.ReinforcementTools.Model.MainWindow.Classes;
 using TelreLin.Revit.ReinforcementTools.Forms.BeamReinforcement.BeamLink;
 using TelreLin.Revit.FramingExtensions4D.Forms.HostLink;
-using TelreLin.Deployment.Diagnostics.Common;
 using TelreLin.Revit.ReinforcementTools.RebarHost;
 using TelreLin.Revit.ReinforcementTools.RebarHost.ViewModel;
-using TelreLin.ElementExtentions.Extentions;
 using TelreLin.Revit.ReinforcementTools;
 using TelreLin.ElementUtils;
 using System.Windows.Data;
@@ -36,6 +27,7 @@ namespace TelreLin.Revit.ReinforcementTools.View.Beam
     {
         public BeamReinforcementView() : base("BA74629B-F901-476B-B065-6F3F1379CCF9")
         {
+            ConfigManager = new BeamReinforcementConfigurationManager();
         }
 
         /// <summary>
@@ -45,6 +37,26 @@ namespace TelreLin.Revit.ReinforcementTools.View.Beam
         private static TMainWindow2Shower<BeamReinforcementViewVm> _shower;
         private static Document _doc;
 
+        /// <summary>
+        /// Shows the tool's window for the document, with the section buttons, the link panel and
+        /// the save button joined in; the rectangular section is chosen first.
+        /// </summary>
+        public void Show(UIDocument uiDoc)
+        {
+            _shower = this;
+            _doc = uiDoc.Document;
+            Show(() =>
+            {
+                var sectionConfig = new BeamSectionConfig();
+                sectionConfig.RectButton.Checked += RectButtonChecked;
+                sectionConfig.LRightButton.Checked += LRightButtonChecked;
+                sectionConfig.TInvertButton.Checked += TInvertButtonChecked;
+                Form.FirstRowDockPlaceholder.Children.Add(sectionConfig);
+                Form.SaveButton.Click += SaveButton_Click;
+                AddLinkElementControls(uiDoc);
+                sectionConfig.RectButton.IsChecked = true;
+            });
+        }
 
         static void RectButtonChecked(object sender, RoutedEventArgs e)
         {
