@@ -72,6 +72,7 @@ namespace TelreLin.Tests
         [InlineData(4.0 / 6, 0, 0, 255)]
         [InlineData(5.0 / 6, 255, 0, 255)]
         [InlineData(1.0 / 12, 255, 128, 0)]
+        [InlineData(1.0, 255, 0, 0)]
         public void FromHSL_GivesTheColourOfEachSextant(double hue, byte r, byte g, byte b)
         {
             var color = ColorRGB.FromHSL(hue, 1, 0.5);

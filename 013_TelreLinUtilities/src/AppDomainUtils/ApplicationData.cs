@@ -264,10 +264,8 @@ namespace TelreLin.Utilities.AppDomainUtils
             var path = userLocalFolder;
             if (!Directory.Exists(path)) //create directory if not exist
             {
-                // The folders created here are taken from FileName, not from Folder, so a missing
-                // Folder that FileName does not name is created only by CreateDirectory's parent
-                // handling.
-                string[] folders = FileName.Split('\\');
+                // Folder is created with the subfolders that FileName names, not with the file itself.
+                string[] folders = Path.GetDirectoryName(FileName).Split('\\');
                 string fullpath = Folder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
@@ -612,7 +610,8 @@ namespace TelreLin.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Any exception, including a corrupt file, yields null, the same as a missing file.
+        /// A missing file yields null; any other exception, such as a corrupt file, yields null only
+        /// when catchExceptions is set.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -623,7 +622,7 @@ namespace TelreLin.Utilities.AppDomainUtils
                     return Serializer.DeserializeXml(oSerializationClass, path);
                 else return null;
             }
-            catch (Exception)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -641,16 +640,16 @@ namespace TelreLin.Utilities.AppDomainUtils
             return GetFileName(sFileName, false);
         }
         /// <summary>
-        /// The target is deleted first, then the old file is copied and removed. All failures are
-        /// swallowed, so the caller cannot tell whether the rename happened.
+        /// The old file is copied over the target, then removed, so a failed copy leaves the target as
+        /// it was. All failures are swallowed.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string filePathOld = GetFileName(pathOld, false);
-                string filePath = GetFileName(pathNew, true);
-                File.Copy(filePathOld, filePath);
+                string filePath = GetFileName(pathNew, false);
+                File.Copy(filePathOld, filePath, true);
                 File.Delete(filePathOld);
             }
             catch (Exception)

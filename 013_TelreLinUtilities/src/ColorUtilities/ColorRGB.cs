@@ -105,8 +105,8 @@ namespace TelreLin.Utilities.ColorUtilities
                 sv = (v - m) / v;
                 // Hue is scaled to [0,6) so its integer part selects one of six sextants of the
                 // colour wheel and the fraction places it within that sextant. A hue of exactly 1
-                // gives sextant 6, which matches no case and leaves the gray default.
-                H *= 6.0;
+                // is the same angle as 0.
+                H = H % 1.0 * 6.0;
                 sextant = (int)H;
                 fract = H - sextant;
                 // vsf is the part of the spread v - m that the hue fraction covers; mid1 rises
