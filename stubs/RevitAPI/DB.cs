@@ -50,7 +50,8 @@ namespace Autodesk.Revit.DB
     {
         Uninitialized,
         Started,
-        Committed
+        Committed,
+        RolledBack
     }
 
     /// <summary>
@@ -79,6 +80,12 @@ namespace Autodesk.Revit.DB
         {
             _document.IsModifiable = false;
             return TransactionStatus.Committed;
+        }
+
+        public TransactionStatus RollBack()
+        {
+            _document.IsModifiable = false;
+            return TransactionStatus.RolledBack;
         }
     }
 

@@ -3,8 +3,8 @@ using Autodesk.Revit.DB;
 namespace TelreLin.Revit.Extentions.InsertElements
 {
     /// <summary>
-    /// The one transaction that the tools start and commit around their changes to the active
-    /// document; the modeless task executor sets that document before it runs a task.
+    /// The one transaction that the tools start and commit, or roll back, around their changes to
+    /// the active document; the modeless task executor sets that document before it runs a task.
     /// </summary>
     public static class GlobalTransaction
     {
@@ -21,6 +21,11 @@ namespace TelreLin.Revit.Extentions.InsertElements
         public static void CommitTransaction()
         {
             _transaction.Commit();
+        }
+
+        public static void RollBackTransaction()
+        {
+            _transaction.RollBack();
         }
     }
 }

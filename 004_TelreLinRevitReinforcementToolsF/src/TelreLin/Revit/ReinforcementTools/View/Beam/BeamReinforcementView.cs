@@ -144,18 +144,19 @@ namespace TelreLin.Revit.ReinforcementTools.View.Beam
                         {
 
                             // Transaction is started inside the modeless executor callback so
-                            // model changes run in the API context; Persist failures are
-                            // swallowed, so the commit below always runs, even when nothing was
-                            // written.
+                            // model changes run in the API context; a Persist failure rolls it
+                            // back and is shown to the user.
                             TelreLin.Revit.Extentions.InsertElements.GlobalTransaction.StartTransaction();
                             try
                             {
                                 ((_shower.Form.SecondRowGridPlaceholder.Children[0]) as LinkElementData).ConfigVM
                                 .Persist();
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                TelreLin.Revit.Extentions.InsertElements.GlobalTransaction.RollBackTransaction();
+                                TelreLin.LoggingUtility.ExceptionHandlingForms.ExceptionHandler.Show(ex);
+                                return;
                             }
                             TelreLin.Revit.Extentions.InsertElements.GlobalTransaction.CommitTransaction();
 
@@ -188,23 +189,24 @@ namespace TelreLin.Revit.ReinforcementTools.View.Beam
             if (payload.BeamTypeChanged)
             {
                 // Assumes the link panel is the first child of the second-row grid, as placed by
-                // AddLinkElementControls, and that its host info DataContext is a RebarHostInfoVM.
+                // AddLinkElementControls; its host info has no RebarHostInfoVM while no host type is
+                // selected, and then no button changes.
                 var hostTypeInfoVm = ((_shower.Form.SecondRowGridPlaceholder.Children[0]) as LinkElementData).HostTypeInformation.DataContext as RebarHostInfoVM;
 
                 // Checking the matching shape button raises its Checked handler, which reapplies
                 // the section filter, so a beam type change flows into the config list. Any other
                 // shape leaves the buttons as they are.
-                if (hostTypeInfoVm.BType == Enums.SectionShape.Rect)
+                if (hostTypeInfoVm?.BType == Enums.SectionShape.Rect)
                 {
                     (_shower.Form.FirstRowDockPlaceholder.Children[0] as BeamSectionConfig).RectButton.IsChecked = true;
                     return;
                 }
-                if (hostTypeInfoVm.BType == Enums.SectionShape.LRight)
+                if (hostTypeInfoVm?.BType == Enums.SectionShape.LRight)
                 {
                     (_shower.Form.FirstRowDockPlaceholder.Children[0] as BeamSectionConfig).LRightButton.IsChecked = true;
                     return;
                 }
-                if (hostTypeInfoVm.BType == Enums.SectionShape.TInvertSym)
+                if (hostTypeInfoVm?.BType == Enums.SectionShape.TInvertSym)
                 {
                     (_shower.Form.FirstRowDockPlaceholder.Children[0] as BeamSectionConfig).TInvertButton.IsChecked = true;
                     return;
