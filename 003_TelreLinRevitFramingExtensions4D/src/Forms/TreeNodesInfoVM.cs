@@ -176,15 +176,12 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
                 _nogging.PreviewResourceImage = "Bridging";
                 _nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            // This line sits outside the steel branch, so Nogging2's preview name is "Bridging"
-            // for every material. This also replaces the "FloorBridging" or "RoofBridging" name
-            // the floor and roof presets produced.
-            _nogging2.PreviewResourceImage = "Bridging";
-            // These icon paths are set last, so for any non-zero host type they replace both the
-            // preset icons and the steel Bridging icons. Each path is built from the enum name,
-            // e.g. RoofFrame gives "...\\Tree\\RoofFrame\\Noging.png".
-            if (ft != 0)
+            // For any non-zero host type of other materials these icon paths replace the preset
+            // icons. Each path is built from the enum name, e.g. RoofFrame gives
+            // "...\\Tree\\RoofFrame\\Noging.png".
+            if (ft != 0 && mt != StructuralMaterialType.Steel)
             {
                 string text = ft.ToString();
                 _nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "\\Noging.png";
@@ -201,7 +198,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
         private TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing", "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Common_Settings.png", "WallFraming", "OpeningFrame");
 
-        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "OpeningFrame");
 
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""), "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Door_Framing.png", "DoorFraming", "DoorFraming");
 

@@ -73,7 +73,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
 
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
 
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
 

@@ -69,10 +69,10 @@ namespace TelreLin.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
+                return false;
             }
 
-            // Also reached for a null view, a blank name, or a swallowed exception, so these
-            // report success.
+            // Also reached for a null view or a blank name, so these report success.
             return true;
         }
 

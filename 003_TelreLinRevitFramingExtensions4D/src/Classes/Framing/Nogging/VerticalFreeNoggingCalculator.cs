@@ -30,12 +30,18 @@ namespace TelreLin.Revit.FramingExtensions4D.Classes.Framing.Nogging
                     {
                         var verticalSettings = settings.Settings;
                         // Built-in-place parts are always included in the result, whatever the
-                        // stored setting held. The flag is set on the settings object owned by the
-                        // current frame's nogging manager, so the change stays on it after this
-                        // call.
+                        // stored setting held. The flag belongs to the current frame's nogging
+                        // manager, so its stored value is put back after this call.
+                        var dontTakeBuildInPlace = verticalSettings.OpeningSettings.DontTakeBuildInPlace;
                         verticalSettings.OpeningSettings.DontTakeBuildInPlace = false;
-
-                        result = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document, null, verticalSettings, true);
+                        try
+                        {
+                            result = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document, null, verticalSettings, true);
+                        }
+                        finally
+                        {
+                            verticalSettings.OpeningSettings.DontTakeBuildInPlace = dontTakeBuildInPlace;
+                        }
                     }
                 }
             }
