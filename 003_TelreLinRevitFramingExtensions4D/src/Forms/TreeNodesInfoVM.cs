@@ -14,7 +14,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
     public class TreeNodesInfoVM
     {
         private FrameHostType _ft = FrameHostType.FloorFrame;
-        private Config.ConfigurationType ct;
+        private Config.ConfigurationType _ct;
 
         public FrameHostType Ft
         {
@@ -24,8 +24,8 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
         public Config.ConfigurationType Ct
         {
-            get { return ct; }
-            set { ct = value; }
+            get { return _ct; }
+            set { _ct = value; }
         }
 
         public TreeNodeInfoVM CommonSettings
@@ -183,9 +183,9 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             // "...\\Tree\\RoofFrame\\Noging.png".
             if (ft != 0 && mt != StructuralMaterialType.Steel)
             {
-                string text = ft.ToString();
-                _nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "\\Noging.png";
-                _nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "\\ContinuousNoging.png";
+                string hostTypeName = ft.ToString();
+                _nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostTypeName + "\\Noging.png";
+                _nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostTypeName + "\\ContinuousNoging.png";
             }
         }
 
@@ -263,66 +263,66 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
         /// </summary>
         public static TreeNodesInfoVM GetFloorInfo()
         {
-            TreeNodesInfoVM obj = new TreeNodesInfoVM
+            TreeNodesInfoVM floorInfo = new TreeNodesInfoVM
             {
                 Ft = FrameHostType.FloorFrame,
                 Ct = Config.ConfigurationType.Wood
             };
-            obj.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Common_Settings.png";
-            obj.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Wall_Framing.png";
-            obj.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Window_Framing.png";
-            obj.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Door_Framing.png";
-            obj.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Opening_Framing.png";
-            obj.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\L_Connections.png";
-            obj.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\T_Connections.png";
-            obj.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Free_End_Connection.png";
-            obj.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\V_Connections.png";
-            obj.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Ridge.png";
-            obj.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Noging.png";
-            obj.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\ContinuousNoging.png";
-            obj.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\ContinuousNoging.png";
-            obj.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Bracing.png";
-            obj.HorAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\AddHor.png";
-            obj.VerAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\AddVer.png";
-            obj.CutOpenings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\CutOpenings.png";
-            obj.DetailsOnHorElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\DetailsOnHorizontal.png";
-            obj.DetailsOnStud.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\DetailsOnHorizontal.png";
-            obj.VertHolesElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\VerticalHoles.png";
+            floorInfo.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Common_Settings.png";
+            floorInfo.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Wall_Framing.png";
+            floorInfo.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Window_Framing.png";
+            floorInfo.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Door_Framing.png";
+            floorInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Opening_Framing.png";
+            floorInfo.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\L_Connections.png";
+            floorInfo.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\T_Connections.png";
+            floorInfo.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Free_End_Connection.png";
+            floorInfo.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\V_Connections.png";
+            floorInfo.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Ridge.png";
+            floorInfo.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Noging.png";
+            floorInfo.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\ContinuousNoging.png";
+            floorInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\ContinuousNoging.png";
+            floorInfo.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Bracing.png";
+            floorInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\AddHor.png";
+            floorInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\AddVer.png";
+            floorInfo.CutOpenings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\CutOpenings.png";
+            floorInfo.DetailsOnHorElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\DetailsOnHorizontal.png";
+            floorInfo.DetailsOnStud.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\DetailsOnHorizontal.png";
+            floorInfo.VertHolesElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\VerticalHoles.png";
             // CommonSettings gets a fixed preview name instead of a prefixed one, so the "Floor"
             // loop below leaves it out.
-            obj.CommonSettings.PreviewResourceImage = "FloorWallFrame";
-            obj.VerAdditionalElements.DisplayName = FramingLocalizationUtils.GetString("globalCaptionAdditionalStud", "");
-            obj.DetailsOnStud.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnStudFloor", "");
-            obj.DetailsOnHorElements.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnHorizontalFloor", "");
-            obj.CutOpenings.DisplayName = FramingLocalizationUtils.GetString("tabHorizontalServiceHolesFloor", "");
-            obj.VertHolesElements.DisplayName = FramingLocalizationUtils.GetString("tabVerticalServiceHolesFloor", "");
-            obj.WindowFraming.IsVisible = true;
-            obj.DoorFraming.IsVisible = false;
-            obj.Ridge.IsVisible = true;
-            obj.LConnection.IsVisible = false;
-            obj.TConnection.IsVisible = false;
-            obj.VConnection.IsVisible = false;
-            obj.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
+            floorInfo.CommonSettings.PreviewResourceImage = "FloorWallFrame";
+            floorInfo.VerAdditionalElements.DisplayName = FramingLocalizationUtils.GetString("globalCaptionAdditionalStud", "");
+            floorInfo.DetailsOnStud.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnStudFloor", "");
+            floorInfo.DetailsOnHorElements.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnHorizontalFloor", "");
+            floorInfo.CutOpenings.DisplayName = FramingLocalizationUtils.GetString("tabHorizontalServiceHolesFloor", "");
+            floorInfo.VertHolesElements.DisplayName = FramingLocalizationUtils.GetString("tabVerticalServiceHolesFloor", "");
+            floorInfo.WindowFraming.IsVisible = true;
+            floorInfo.DoorFraming.IsVisible = false;
+            floorInfo.Ridge.IsVisible = true;
+            floorInfo.LConnection.IsVisible = false;
+            floorInfo.TConnection.IsVisible = false;
+            floorInfo.VConnection.IsVisible = false;
+            floorInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
             // Each preview name gets "Floor" in front of its default. For example, "OpeningFrame"
             // becomes "FloorOpeningFrame" and "Nogging" becomes "FloorNogging". Calling this block
             // twice on the same object would add the prefix twice.
-            string str = "Floor";
-            obj.WallFraming.PreviewResourceImage = str + obj.WallFraming.PreviewResourceImage;
-            obj.WindowFraming.PreviewResourceImage = str + obj.WindowFraming.PreviewResourceImage;
-            obj.DoorFraming.PreviewResourceImage = str + obj.DoorFraming.PreviewResourceImage;
-            obj.OpeningFraming.PreviewResourceImage = str + obj.OpeningFraming.PreviewResourceImage;
-            obj.LConnection.PreviewResourceImage = str + obj.LConnection.PreviewResourceImage;
-            obj.TConnection.PreviewResourceImage = str + obj.TConnection.PreviewResourceImage;
-            obj.FConnection.PreviewResourceImage = str + obj.FConnection.PreviewResourceImage;
-            obj.VConnection.PreviewResourceImage = str + obj.VConnection.PreviewResourceImage;
-            obj.Ridge.PreviewResourceImage = str + obj.Ridge.PreviewResourceImage;
-            obj.Nogging.PreviewResourceImage = str + obj.Nogging.PreviewResourceImage;
-            obj.Nogging2.PreviewResourceImage = str + obj.Nogging2.PreviewResourceImage;
-            obj.VerticalNogging.PreviewResourceImage = str + obj.VerticalNogging.PreviewResourceImage;
+            string hostPrefix = "Floor";
+            floorInfo.WallFraming.PreviewResourceImage = hostPrefix + floorInfo.WallFraming.PreviewResourceImage;
+            floorInfo.WindowFraming.PreviewResourceImage = hostPrefix + floorInfo.WindowFraming.PreviewResourceImage;
+            floorInfo.DoorFraming.PreviewResourceImage = hostPrefix + floorInfo.DoorFraming.PreviewResourceImage;
+            floorInfo.OpeningFraming.PreviewResourceImage = hostPrefix + floorInfo.OpeningFraming.PreviewResourceImage;
+            floorInfo.LConnection.PreviewResourceImage = hostPrefix + floorInfo.LConnection.PreviewResourceImage;
+            floorInfo.TConnection.PreviewResourceImage = hostPrefix + floorInfo.TConnection.PreviewResourceImage;
+            floorInfo.FConnection.PreviewResourceImage = hostPrefix + floorInfo.FConnection.PreviewResourceImage;
+            floorInfo.VConnection.PreviewResourceImage = hostPrefix + floorInfo.VConnection.PreviewResourceImage;
+            floorInfo.Ridge.PreviewResourceImage = hostPrefix + floorInfo.Ridge.PreviewResourceImage;
+            floorInfo.Nogging.PreviewResourceImage = hostPrefix + floorInfo.Nogging.PreviewResourceImage;
+            floorInfo.Nogging2.PreviewResourceImage = hostPrefix + floorInfo.Nogging2.PreviewResourceImage;
+            floorInfo.VerticalNogging.PreviewResourceImage = hostPrefix + floorInfo.VerticalNogging.PreviewResourceImage;
             // Brace keeps its unprefixed "Bracing" preview. This assignment writes the value back
             // to itself.
-            obj.Brace.PreviewResourceImage = obj.Brace.PreviewResourceImage;
-            return obj;
+            floorInfo.Brace.PreviewResourceImage = floorInfo.Brace.PreviewResourceImage;
+            return floorInfo;
         }
 
         /// <summary>
@@ -331,61 +331,61 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
         /// </summary>
         public static TreeNodesInfoVM GetRoofInfo()
         {
-            TreeNodesInfoVM obj = new TreeNodesInfoVM
+            TreeNodesInfoVM roofInfo = new TreeNodesInfoVM
             {
                 Ft = FrameHostType.RoofFrame,
                 Ct = Config.ConfigurationType.Wood
             };
-            obj.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Common_Settings.png";
-            obj.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Wall_Framing.png";
-            obj.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Window_Framing.png";
-            obj.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Door_Framing.png";
-            obj.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Opening_Framing.png";
-            obj.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\L_Connections.png";
-            obj.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\T_Connections.png";
-            obj.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Free_End_Connection.png";
-            obj.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\V_Connections.png";
-            obj.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Ridge.png";
-            obj.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Noging.png";
-            obj.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
-            obj.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
-            obj.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Bracing.png";
-            obj.HorAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddHor.png";
-            obj.VerAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddVer.png";
-            obj.CutOpenings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\CutOpenings.png";
-            obj.DetailsOnHorElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
-            obj.DetailsOnStud.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
-            obj.VertHolesElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\VerticalHoles.png";
-            obj.CommonSettings.PreviewResourceImage = "RoofWallFrame";
-            obj.VerAdditionalElements.DisplayName = FramingLocalizationUtils.GetString("globalCaptionAdditionalStud", "");
-            obj.DetailsOnStud.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnStudFloor", "");
-            obj.DetailsOnHorElements.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnHorizontalFloor", "");
-            obj.CutOpenings.DisplayName = FramingLocalizationUtils.GetString("tabHorizontalServiceHolesFloor", "");
-            obj.VertHolesElements.DisplayName = FramingLocalizationUtils.GetString("tabVerticalServiceHolesFloor", "");
-            obj.WindowFraming.IsVisible = true;
-            obj.DoorFraming.IsVisible = false;
-            obj.Ridge.IsVisible = true;
-            obj.LConnection.IsVisible = false;
-            obj.TConnection.IsVisible = false;
-            obj.VConnection.IsVisible = false;
-            obj.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
+            roofInfo.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Common_Settings.png";
+            roofInfo.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Wall_Framing.png";
+            roofInfo.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Window_Framing.png";
+            roofInfo.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Door_Framing.png";
+            roofInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Opening_Framing.png";
+            roofInfo.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\L_Connections.png";
+            roofInfo.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\T_Connections.png";
+            roofInfo.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Free_End_Connection.png";
+            roofInfo.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\V_Connections.png";
+            roofInfo.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Ridge.png";
+            roofInfo.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Noging.png";
+            roofInfo.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
+            roofInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
+            roofInfo.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Bracing.png";
+            roofInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddHor.png";
+            roofInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddVer.png";
+            roofInfo.CutOpenings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\CutOpenings.png";
+            roofInfo.DetailsOnHorElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
+            roofInfo.DetailsOnStud.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
+            roofInfo.VertHolesElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\VerticalHoles.png";
+            roofInfo.CommonSettings.PreviewResourceImage = "RoofWallFrame";
+            roofInfo.VerAdditionalElements.DisplayName = FramingLocalizationUtils.GetString("globalCaptionAdditionalStud", "");
+            roofInfo.DetailsOnStud.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnStudFloor", "");
+            roofInfo.DetailsOnHorElements.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnHorizontalFloor", "");
+            roofInfo.CutOpenings.DisplayName = FramingLocalizationUtils.GetString("tabHorizontalServiceHolesFloor", "");
+            roofInfo.VertHolesElements.DisplayName = FramingLocalizationUtils.GetString("tabVerticalServiceHolesFloor", "");
+            roofInfo.WindowFraming.IsVisible = true;
+            roofInfo.DoorFraming.IsVisible = false;
+            roofInfo.Ridge.IsVisible = true;
+            roofInfo.LConnection.IsVisible = false;
+            roofInfo.TConnection.IsVisible = false;
+            roofInfo.VConnection.IsVisible = false;
+            roofInfo.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor", "");
             // For example, "OpeningFrame" becomes "RoofOpeningFrame". Brace again stays
             // unprefixed.
-            string str = "Roof";
-            obj.WallFraming.PreviewResourceImage = str + obj.WallFraming.PreviewResourceImage;
-            obj.WindowFraming.PreviewResourceImage = str + obj.WindowFraming.PreviewResourceImage;
-            obj.DoorFraming.PreviewResourceImage = str + obj.DoorFraming.PreviewResourceImage;
-            obj.OpeningFraming.PreviewResourceImage = str + obj.OpeningFraming.PreviewResourceImage;
-            obj.LConnection.PreviewResourceImage = str + obj.LConnection.PreviewResourceImage;
-            obj.TConnection.PreviewResourceImage = str + obj.TConnection.PreviewResourceImage;
-            obj.FConnection.PreviewResourceImage = str + obj.FConnection.PreviewResourceImage;
-            obj.VConnection.PreviewResourceImage = str + obj.VConnection.PreviewResourceImage;
-            obj.Ridge.PreviewResourceImage = str + obj.Ridge.PreviewResourceImage;
-            obj.Nogging.PreviewResourceImage = str + obj.Nogging.PreviewResourceImage;
-            obj.Nogging2.PreviewResourceImage = str + obj.Nogging2.PreviewResourceImage;
-            obj.VerticalNogging.PreviewResourceImage = str + obj.VerticalNogging.PreviewResourceImage;
-            obj.Brace.PreviewResourceImage = obj.Brace.PreviewResourceImage;
-            return obj;
+            string hostPrefix = "Roof";
+            roofInfo.WallFraming.PreviewResourceImage = hostPrefix + roofInfo.WallFraming.PreviewResourceImage;
+            roofInfo.WindowFraming.PreviewResourceImage = hostPrefix + roofInfo.WindowFraming.PreviewResourceImage;
+            roofInfo.DoorFraming.PreviewResourceImage = hostPrefix + roofInfo.DoorFraming.PreviewResourceImage;
+            roofInfo.OpeningFraming.PreviewResourceImage = hostPrefix + roofInfo.OpeningFraming.PreviewResourceImage;
+            roofInfo.LConnection.PreviewResourceImage = hostPrefix + roofInfo.LConnection.PreviewResourceImage;
+            roofInfo.TConnection.PreviewResourceImage = hostPrefix + roofInfo.TConnection.PreviewResourceImage;
+            roofInfo.FConnection.PreviewResourceImage = hostPrefix + roofInfo.FConnection.PreviewResourceImage;
+            roofInfo.VConnection.PreviewResourceImage = hostPrefix + roofInfo.VConnection.PreviewResourceImage;
+            roofInfo.Ridge.PreviewResourceImage = hostPrefix + roofInfo.Ridge.PreviewResourceImage;
+            roofInfo.Nogging.PreviewResourceImage = hostPrefix + roofInfo.Nogging.PreviewResourceImage;
+            roofInfo.Nogging2.PreviewResourceImage = hostPrefix + roofInfo.Nogging2.PreviewResourceImage;
+            roofInfo.VerticalNogging.PreviewResourceImage = hostPrefix + roofInfo.VerticalNogging.PreviewResourceImage;
+            roofInfo.Brace.PreviewResourceImage = roofInfo.Brace.PreviewResourceImage;
+            return roofInfo;
         }
 
         /// <summary>
@@ -533,35 +533,35 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             // WallFrame.
             if (ft != 0)
             {
-                string str = "Floor";
+                string hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    str = "Roof";
+                    hostPrefix = "Roof";
                 }
-                logInfo.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Common_Settings.png";
+                logInfo.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 // This line and a later one set the same preview name.
                 logInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-                logInfo.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Wall_Framing.png";
-                logInfo.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Window_Framing.png";
+                logInfo.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Wall_Framing.png";
+                logInfo.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Window_Framing.png";
                 logInfo.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Door_Framing.png";
+                logInfo.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Door_Framing.png";
                 logInfo.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Opening_Framing.png";
+                logInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Opening_Framing.png";
                 logInfo.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\L_Connections.png";
-                logInfo.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\T_Connections.png";
-                logInfo.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Free_End_Connection.png";
-                logInfo.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\V_Connections.png";
-                logInfo.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Ridge.png";
+                logInfo.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\L_Connections.png";
+                logInfo.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\T_Connections.png";
+                logInfo.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Free_End_Connection.png";
+                logInfo.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\V_Connections.png";
+                logInfo.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Ridge.png";
                 logInfo.Nogging.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Common_Settings.png";
+                logInfo.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 logInfo.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Common_Settings.png";
+                logInfo.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
                 logInfo.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-                logInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\FLFlooring.png";
+                logInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\FLFlooring.png";
                 // The caption is a literal and is not localized.
                 logInfo.Nogging2.DisplayName = "Flooring";
-                logInfo.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Flooring\\Bracing.png";
+                logInfo.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Bracing.png";
                 logInfo.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
                 logInfo.WallFraming.IsVisible = true;
                 logInfo.WindowFraming.IsVisible = true;
@@ -581,9 +581,9 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
                 logInfo.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
                 // These three icons come from the plain "FloorFrame" or "RoofFrame" folder, not
                 // the "_Flooring" folder.
-                logInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\AddVer.png";
-                logInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\AddHor.png";
-                logInfo.CutOpenings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\CutOpenings.png";
+                logInfo.VerAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddVer.png";
+                logInfo.HorAdditionalElements.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddHor.png";
+                logInfo.CutOpenings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\CutOpenings.png";
             }
             else
             {
@@ -672,27 +672,27 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             // Any non-zero host type that is not RoofFrame uses the "Floor_Batten" folder.
             if (ft != 0)
             {
-                string str = "Floor";
+                string hostPrefix = "Floor";
                 if (ft == FrameHostType.RoofFrame)
                 {
-                    str = "Roof";
+                    hostPrefix = "Roof";
                 }
-                sidingInfo.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Common_Settings.png";
-                sidingInfo.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Wall_Framing.png";
-                sidingInfo.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Window_Framing.png";
-                sidingInfo.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Door_Framing.png";
-                sidingInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Opening_Framing.png";
-                sidingInfo.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\L_Connections.png";
-                sidingInfo.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\T_Connections.png";
-                sidingInfo.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Free_End_Connection.png";
-                sidingInfo.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\V_Connections.png";
-                sidingInfo.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Ridge.png";
-                sidingInfo.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Noging.png";
-                sidingInfo.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Noging.png";
+                sidingInfo.CommonSettings.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Common_Settings.png";
+                sidingInfo.WallFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Wall_Framing.png";
+                sidingInfo.WindowFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Window_Framing.png";
+                sidingInfo.DoorFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Door_Framing.png";
+                sidingInfo.OpeningFraming.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Opening_Framing.png";
+                sidingInfo.LConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\L_Connections.png";
+                sidingInfo.TConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\T_Connections.png";
+                sidingInfo.FConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Free_End_Connection.png";
+                sidingInfo.VConnection.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\V_Connections.png";
+                sidingInfo.Ridge.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Ridge.png";
+                sidingInfo.Nogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
+                sidingInfo.Nogging2.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Noging.png";
                 // The vertical nogging icon comes from the plain frame folder, not the "_Batten"
                 // folder.
-                sidingInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "Frame\\ContinuousNoging.png";
-                sidingInfo.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + str + "_Batten\\Bracing.png";
+                sidingInfo.VerticalNogging.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\ContinuousNoging.png";
+                sidingInfo.Brace.ResourceImage = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Batten\\Bracing.png";
                 // This replaces the "SidingWallFrame" preview set at the top of the method.
                 sidingInfo.CommonSettings.PreviewResourceImage = "BattenWallFrame";
                 sidingInfo.Nogging.DisplayName = "Batten";
@@ -732,32 +732,32 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
         /// Copies node references, not copies of the nodes, so the target and this object share and
         /// mutate the same TreeNodeInfoVM instances. A null target is ignored.
         /// </summary>
-        public void SetTo(TreeNodesInfoVM TreeInfo)
+        public void SetTo(TreeNodesInfoVM treeInfo)
         {
-            if (TreeInfo != null)
+            if (treeInfo != null)
             {
-                TreeInfo.Ct = Ct;
-                TreeInfo.Ft = Ft;
-                TreeInfo.CommonSettings = CommonSettings;
-                TreeInfo.WallFraming = WallFraming;
-                TreeInfo.WindowFraming = WindowFraming;
-                TreeInfo.DoorFraming = DoorFraming;
-                TreeInfo.OpeningFraming = OpeningFraming;
-                TreeInfo.LConnection = LConnection;
-                TreeInfo.TConnection = TConnection;
-                TreeInfo.FConnection = FConnection;
-                TreeInfo.VConnection = VConnection;
-                TreeInfo.Ridge = Ridge;
-                TreeInfo.Nogging = Nogging;
-                TreeInfo.Nogging2 = Nogging2;
-                TreeInfo.VerticalNogging = VerticalNogging;
-                TreeInfo.Brace = Brace;
-                TreeInfo.CutOpenings = CutOpenings;
-                TreeInfo.HorAdditionalElements = HorAdditionalElements;
-                TreeInfo.VerAdditionalElements = VerAdditionalElements;
-                TreeInfo.VertHolesElements = VertHolesElements;
-                TreeInfo.DetailsOnHorElements = DetailsOnHorElements;
-                TreeInfo.DetailsOnStud = DetailsOnStud;
+                treeInfo.Ct = Ct;
+                treeInfo.Ft = Ft;
+                treeInfo.CommonSettings = CommonSettings;
+                treeInfo.WallFraming = WallFraming;
+                treeInfo.WindowFraming = WindowFraming;
+                treeInfo.DoorFraming = DoorFraming;
+                treeInfo.OpeningFraming = OpeningFraming;
+                treeInfo.LConnection = LConnection;
+                treeInfo.TConnection = TConnection;
+                treeInfo.FConnection = FConnection;
+                treeInfo.VConnection = VConnection;
+                treeInfo.Ridge = Ridge;
+                treeInfo.Nogging = Nogging;
+                treeInfo.Nogging2 = Nogging2;
+                treeInfo.VerticalNogging = VerticalNogging;
+                treeInfo.Brace = Brace;
+                treeInfo.CutOpenings = CutOpenings;
+                treeInfo.HorAdditionalElements = HorAdditionalElements;
+                treeInfo.VerAdditionalElements = VerAdditionalElements;
+                treeInfo.VertHolesElements = VertHolesElements;
+                treeInfo.DetailsOnHorElements = DetailsOnHorElements;
+                treeInfo.DetailsOnStud = DetailsOnStud;
             }
         }
 
@@ -766,11 +766,11 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
         /// no matching tab passes null, and the overload below ignores null. Each lookup has its
         /// own catch so that one failure cannot stop the rest.
         /// </summary>
-        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> TreeTabs)
+        internal void SetTo(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs)
         {
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "CommonSettings"), CommonSettings);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "CommonSettings"), CommonSettings);
             }
             catch
             {
@@ -778,7 +778,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "WallFraming"), WallFraming);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "WallFraming"), WallFraming);
             }
             catch
             {
@@ -786,7 +786,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "WindowFraming"), WindowFraming);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "WindowFraming"), WindowFraming);
             }
             catch
             {
@@ -794,7 +794,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "DoorFraming"), DoorFraming);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "DoorFraming"), DoorFraming);
             }
             catch
             {
@@ -802,7 +802,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "OpeningFraming"), OpeningFraming);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "OpeningFraming"), OpeningFraming);
             }
             catch
             {
@@ -810,7 +810,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "LConnection"), LConnection);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "LConnection"), LConnection);
             }
             catch
             {
@@ -818,7 +818,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "TConnection"), TConnection);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "TConnection"), TConnection);
             }
             catch
             {
@@ -826,7 +826,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "FConnection"), FConnection);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "FConnection"), FConnection);
             }
             catch
             {
@@ -834,7 +834,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "VConnection"), VConnection);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "VConnection"), VConnection);
             }
             catch
             {
@@ -842,7 +842,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "Ridge"), Ridge);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "Ridge"), Ridge);
             }
             catch
             {
@@ -850,7 +850,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "Nogging"), Nogging);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "Nogging"), Nogging);
             }
             catch
             {
@@ -858,7 +858,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "Nogging2"), Nogging2);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "Nogging2"), Nogging2);
             }
             catch
             {
@@ -866,7 +866,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "VerticalNogging"), VerticalNogging);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "VerticalNogging"), VerticalNogging);
             }
             catch
             {
@@ -876,7 +876,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             // with either tag the same node data ends up on the tab.
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "Bridging"), Nogging);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "Bridging"), Nogging);
             }
             catch
             {
@@ -884,7 +884,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "Bridging2"), Nogging2);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "Bridging2"), Nogging2);
             }
             catch
             {
@@ -892,7 +892,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "CutOpenings"), CutOpenings);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "CutOpenings"), CutOpenings);
             }
             catch
             {
@@ -900,7 +900,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "Brace"), Brace);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "Brace"), Brace);
             }
             catch
             {
@@ -908,7 +908,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "HorAdditionalElements"), HorAdditionalElements);
             }
             catch
             {
@@ -916,7 +916,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "VerAdditionalElements"), VerAdditionalElements);
             }
             catch
             {
@@ -926,7 +926,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             {
                 // The tab tag is "VerHoleElements" while the node is VertHolesElements. The tag
                 // string must match the tab's TAG exactly.
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "VerHoleElements"), VertHolesElements);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "VerHoleElements"), VertHolesElements);
             }
             catch
             {
@@ -934,7 +934,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "DetailsOnHorElements"), DetailsOnHorElements);
             }
             catch
             {
@@ -942,7 +942,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
             try
             {
-                SetTo(TreeTabs.FirstOrDefault((x) => x.TAG == "DetailsOnStud"), DetailsOnStud);
+                SetTo(treeTabs.FirstOrDefault((x) => x.TAG == "DetailsOnStud"), DetailsOnStud);
             }
             catch
             {
@@ -1151,21 +1151,21 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
 
                                 // Only double-tab opening providers hold child providers, and
                                 // these are stored as collection-valued rule parameters.
-                                if (!(provider is DoubleTabOpeningRuleParameterProviderBase doubleTabOpeningRuleParameterProviderBase))
+                                if (!(provider is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider))
                                 {
                                     continue;
                                 }
 
                                 try
                                 {
-                                    foreach (RP.RuleParameterExtended ruleParameter in doubleTabOpeningRuleParameterProviderBase.RuleParameters)
+                                    foreach (RP.RuleParameterExtended ruleParameter in doubleTabProvider.RuleParameters)
                                     {
-                                        if (!(ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> observableCollectionEx))
+                                        if (!(ruleParameter.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> childProviders))
                                         {
                                             continue;
                                         }
 
-                                        foreach (IRuleParameterExtendedProvider childProvider in observableCollectionEx)
+                                        foreach (IRuleParameterExtendedProvider childProvider in childProviders)
                                         {
                                             if (childProvider == null || childProvider.TAG == "CustomHeaderSill" || childProvider.TAG == "CustomDisplayName")
                                             {

@@ -82,48 +82,46 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += SettingsChangeed);
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
             // Must run after _sas is assigned, since its closing refresh reads SAS.
-            TestInit();
+            InitTreeNodes();
         }
 
         /// <summary>
         /// Each provider instance is placed in exactly one node. The method ends with a refresh so
         /// the previews match the starting settings.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
-            #region test intit
-            //init HARD
-            var CDIVTP = new CommonDimensioningInViewTabProvider();
-            var DRTP = new DimensioningRulesTabProvider();
-            var NSCTP = new NonStandartCutsTabProvider();
-            var SCTP = new StandartCutsTabProvider();
-            var OTP = new OpeningsTabProvider();
-            var jd = new MeSlitOnEqualityTabProvider();
-            var SDTP = new SmartDimensioningTabProvider();
+            var commonDimensioningTab = new CommonDimensioningInViewTabProvider();
+            var dimensioningRulesTab = new DimensioningRulesTabProvider();
+            var nonStandardCutsTab = new NonStandartCutsTabProvider();
+            var standardCutsTab = new StandartCutsTabProvider();
+            var openingsTab = new OpeningsTabProvider();
+            var splitOnEqualityTab = new MeSlitOnEqualityTabProvider();
+            var smartDimensioningTab = new SmartDimensioningTabProvider();
 
 
 
             // SmartDimensioningTabProvider is left out of this list and gets its own node below.
-            var MainElementTabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>
+            var mainElementTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
-                CDIVTP,
-                DRTP,
-                NSCTP,
-                SCTP,
-                OTP,
-                jd
+                commonDimensioningTab,
+                dimensioningRulesTab,
+                nonStandardCutsTab,
+                standardCutsTab,
+                openingsTab,
+                splitOnEqualityTab
              };
 
-            TreeViewNodeProvider mainElementNode = new TreeViewNodeProvider("Main Element Geometry", TabProviders: MainElementTabsProvider, UseCaseProperty: "MainElementGeometry");
+            TreeViewNodeProvider mainElementNode = new TreeViewNodeProvider("Main Element Geometry", TabProviders: mainElementTabs, UseCaseProperty: "MainElementGeometry");
             mainElementNode.ImageResourceName = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
 
 
-            var SmartDimensionsTabsProvider = new ObservableCollectionEx<ITreeViewTabProvider>
+            var smartDimensionsTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
-                SDTP
+                smartDimensioningTab
             };
 
-            TreeViewNodeProvider smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", TabProviders: SmartDimensionsTabsProvider, UseCaseProperty: "SmartDimensions");
+            TreeViewNodeProvider smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", TabProviders: smartDimensionsTabs, UseCaseProperty: "SmartDimensions");
             smartDimensionsNode.ImageResourceName = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
 
@@ -131,10 +129,10 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             this.TreeNodes.Add(mainElementNode);
             this.TreeNodes.Add(smartDimensionsNode);
 
-            var DPTP = new DimensionPriorityTabProvider();
+            var dimensionPriorityTab = new DimensionPriorityTabProvider();
             var dimensioningPriorityTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
             {
-                DPTP
+                dimensionPriorityTab
             };
 
 
@@ -144,16 +142,15 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
             this.TreeNodes.Add(dimensioningPriorityNode);
 
 
-            var NPTP = new NotePositioningTabProvider();
+            var notePositioningTab = new NotePositioningTabProvider();
             var notePositioningTabs = new ObservableCollectionEx<ITreeViewTabProvider>()
             {
-                NPTP
+                notePositioningTab
             };
 
             TreeViewNodeProvider notePositioningNode = new TreeViewNodeProvider("Note Positioning", notePositioningTabs, "DimPriority");
             notePositioningNode.ImageResourceName = "pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
             this.TreeNodes.Add(notePositioningNode);
-            #endregion
 
             // Runs once after all four nodes are added, because the loop walks TreeNodes. Without
             // it the previews keep their constructor images until the first settings edit. Sender
@@ -169,9 +166,9 @@ namespace TelreLin.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                foreach (var Node in TreeNodes)
+                foreach (var node in TreeNodes)
                 {
-                    foreach (var tab in Node.TabsProvider)
+                    foreach (var tab in node.TabsProvider)
                     {
                         try
                         {
