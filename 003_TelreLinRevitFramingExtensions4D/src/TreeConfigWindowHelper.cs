@@ -61,7 +61,7 @@ public static class TreeConfigWindowHelper
             Source = new Uri(@"pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\Classes\CNC\MarkingConfig\Templates.xaml", UriKind.RelativeOrAbsolute)
         };
 
-        var numbersingTemplates = new ResourceDictionary()
+        var numberingTemplates = new ResourceDictionary()
         {
             Source = new Uri(@"pack://application:,,,/TelreLin.Revit.FramingExtensions4D;component\Classes\Mark\NumberingSetup\View\NumberingSetupTabTemplates.xaml", UriKind.RelativeOrAbsolute)
         };
@@ -88,7 +88,7 @@ public static class TreeConfigWindowHelper
 
         // The truss numbering dictionary built above is never merged here. It is added only by
         // SetTrussNumberingTemplateDictionaries.
-        window.Resources.MergedDictionaries.Add(numbersingTemplates);
+        window.Resources.MergedDictionaries.Add(numberingTemplates);
     }
     /// <summary>
     /// Used for windows that need the truss member mark tab templates.

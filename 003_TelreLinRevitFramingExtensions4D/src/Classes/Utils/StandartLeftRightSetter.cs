@@ -11,7 +11,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Classes.Utils
         /// <summary>
         /// Always true, so both methods always write a flag.
         /// </summary>
-        private readonly bool setLeftRightInPerpendicularJoins = true;
+        private readonly bool _setLeftRightInPerpendicularJoins = true;
 
         public StandartLeftRightSetter(bool bottom, bool rotateBySlope, XYZ bottomToTopDirection)
         {
@@ -26,7 +26,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Classes.Utils
         /// </summary>
         public void CurrentIsPerpendicularSetNext<T>(T current, T next) where T : ProfileSegment
         {
-            if (setLeftRightInPerpendicularJoins)
+            if (_setLeftRightInPerpendicularJoins)
                 if (MitterByParameters.IsAngle90(current.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
                     next.IsEndLeft = true;
                 else
@@ -40,7 +40,7 @@ namespace TelreLin.Revit.FramingExtensions4D.Classes.Utils
         public void NextIsPerpendicularSetCurrent<T>(T current, T next) where T : ProfileSegment
         {
             // Only sets flags to true, never clears them.
-            if (setLeftRightInPerpendicularJoins)
+            if (_setLeftRightInPerpendicularJoins)
                 if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
                     current.IsEndRight = true;
                 else

@@ -22,22 +22,22 @@ namespace TelreLin.Revit.FramingExtensions4D.Classes.WorkShop
                 {
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        string n = name;
+                        string candidate = name;
                         // Stem is the name with trailing digits removed, so "Plan 3" becomes "Plan
                         // " and numbered variants replace the old number rather than append to it.
-                        var s = n;
-                        while (s.Length > 0 && char.IsDigit(s[s.Length - 1])) s = s.Substring(0, s.Length - 1);
+                        var stem = candidate;
+                        while (stem.Length > 0 && char.IsDigit(stem[stem.Length - 1])) stem = stem.Substring(0, stem.Length - 1);
 
                         for (int i = 1; i <= 50; i++)
                         {
                             try
                             {
-                                view.SetViewName(viewNamePrefix + n);
-                                if (view.GetViewName() == viewNamePrefix + n) break;
+                                view.SetViewName(viewNamePrefix + candidate);
+                                if (view.GetViewName() == viewNamePrefix + candidate) break;
                                 // Keeps one space between stem and number: "Plan" gives "Plan 1",
                                 // "Plan 2", and so on.
-                                if (s.Length > 0 && s[s.Length - 1] != ' ') s += " ";
-                                n = s + i.ToString();
+                                if (stem.Length > 0 && stem[stem.Length - 1] != ' ') stem += " ";
+                                candidate = stem + i.ToString();
                             }
                             catch
                             {

@@ -22,15 +22,15 @@ namespace TelreLin.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.O
                 // Right side is searched before left, so when both sides define a trimmer the
                 // right one wins; items with a zero count are skipped so an empty slot never
                 // supplies a width.
-                var point = Block.Definition.Items.FirstOrDefault(x => x.JoinItemDefinition.Position.IsJoinedBottomTrimmerRightSide() && x.JoinItemDefinition.Count > 0);
+                var rightTrimmer = Block.Definition.Items.FirstOrDefault(x => x.JoinItemDefinition.Position.IsJoinedBottomTrimmerRightSide() && x.JoinItemDefinition.Count > 0);
 
-                if (point != null)
-                    return point.GetItemSideWidth(doc, currentLayerWidth);
+                if (rightTrimmer != null)
+                    return rightTrimmer.GetItemSideWidth(doc, currentLayerWidth);
 
-                var point2 = Block.Definition.Items.FirstOrDefault(x => x.JoinItemDefinition.Position.IsJoinedBottomTrimmerLeftSide() && x.JoinItemDefinition.Count > 0);
+                var leftTrimmer = Block.Definition.Items.FirstOrDefault(x => x.JoinItemDefinition.Position.IsJoinedBottomTrimmerLeftSide() && x.JoinItemDefinition.Count > 0);
 
-                if (point2 != null)
-                    return point2.GetItemSideWidth(doc, currentLayerWidth);
+                if (leftTrimmer != null)
+                    return leftTrimmer.GetItemSideWidth(doc, currentLayerWidth);
 
             }
             catch
