@@ -25,12 +25,12 @@ namespace TelreLin.Revit.ReinforcementTools.Forms.AdditionalReinforcement
             try
             {
                 //update the header of all the rows every time a new row is loaded.
-                for (var ii = 0; ii < dg.Items.Count; ++ii)
+                for (var i = 0; i < dg.Items.Count; ++i)
                 {
                     // Recycled rows keep old headers, so every generated row is renumbered; rows
                     // not generated return null and get numbered when they load.
-                    var dgr = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(ii);
-                    if (dgr != null) dgr.Header = (dgr.GetIndex() + 1).ToString();
+                    var row = (DataGridRow)dg.ItemContainerGenerator.ContainerFromIndex(i);
+                    if (row != null) row.Header = (row.GetIndex() + 1).ToString();
                 }
             }
             catch { }

@@ -12,7 +12,7 @@ namespace TelreLin.Revit.ReinforcementTools.Forms.WallReinforcement.WallLink
     /// </summary>
     public partial class WallLinkData : System.Windows.Controls.UserControl
     {
-        public TelreLin.Revit.ReinforcementTools.RebarHost.ViewModelHybrid.HostObjectAttrbutesAndLayerInfo SelectedType { get; set; }
+        public HostObjectAttrbutesAndLayerInfo SelectedType { get; set; }
 
         /// <summary>
         /// Bubbling lets ancestors such as the hosting window handle a layer configuration choice
@@ -56,11 +56,11 @@ namespace TelreLin.Revit.ReinforcementTools.Forms.WallReinforcement.WallLink
             {
                 if (e.Source is System.Windows.Controls.ListBox)
                 {
-                    var si = ElementsListBox.SelectedItem as HostObjectAttrbutesAndLayerInfo;
-                    if (si != null)
+                    var selectedInfo = ElementsListBox.SelectedItem as HostObjectAttrbutesAndLayerInfo;
+                    if (selectedInfo != null)
                     {
-                        this.SelectedWallTypeInfo.DataContext = si.ReinforcementHostTypeInfo;
-                        LayerDetailsDataGrid.ItemsSource = si.LayerInfo;
+                        this.SelectedWallTypeInfo.DataContext = selectedInfo.ReinforcementHostTypeInfo;
+                        LayerDetailsDataGrid.ItemsSource = selectedInfo.LayerInfo;
                     }
                 }
             }
