@@ -8,9 +8,9 @@ namespace TelreLin.Revit.Extentions.Common.Controls
         /// Sorts ascending by defaultIndex only, ignoring currentIndex and tick state, to restore
         /// default order.
         /// </summary>
-        public int Compare(ListViewFieldsOrderListClass index1, ListViewFieldsOrderListClass index2)
+        public int Compare(ListViewFieldsOrderListClass item1, ListViewFieldsOrderListClass item2)
         {
-            return index1.defaultIndex.CompareTo(index2.defaultIndex);
+            return item1.defaultIndex.CompareTo(item2.defaultIndex);
         }
     }
 }
