@@ -11,7 +11,7 @@ namespace TelreLin.Utilities.AppDomainUtils
         #region Static methods
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE23.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE23.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -26,7 +26,7 @@ namespace TelreLin.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE23.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE23.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -43,7 +43,7 @@ namespace TelreLin.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("TelreLin.Domain.LibraryPath", "").ToString();
+                return GetValue("TelreLin.Domain.LibraryPath", "");
             }
             catch
             {
@@ -55,7 +55,7 @@ namespace TelreLin.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -163,7 +163,7 @@ namespace TelreLin.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE23.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE23.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -173,12 +173,12 @@ namespace TelreLin.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE23.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE23.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE23.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE23.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -188,7 +188,7 @@ namespace TelreLin.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE23.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE23.DisplayVersion", "");
         }
         public static void SetComponentProgramDataForlder(string programDataForlder)
         {
@@ -197,7 +197,7 @@ namespace TelreLin.Utilities.AppDomainUtils
         
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE23.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE23.ProgramDataForlder", "");
         }
         
         public static void ShowHelp() 
