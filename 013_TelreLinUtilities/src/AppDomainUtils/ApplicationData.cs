@@ -179,7 +179,7 @@ namespace TelreLin.Utilities.AppDomainUtils
             }
 
             var fileName = path + "\\" + fileNameWithoutFolderPath;
-            if (File.Exists((fileName))) //check if file exist
+            if (File.Exists(fileName)) //check if file exist
             {
                 switch (fileExistsAction)
                 {
@@ -191,7 +191,7 @@ namespace TelreLin.Utilities.AppDomainUtils
                         {
                             // The delete can fail when another process holds the file; the catch
                             // then looks for a free numbered name instead.
-                            File.Delete((fileName));
+                            File.Delete(fileName);
                         }
                         catch (Exception)
                         {
@@ -250,7 +250,7 @@ namespace TelreLin.Utilities.AppDomainUtils
             }
 
             var fileName = Path.Combine(path, FileName);
-            if (File.Exists((fileName)) && fileExistsAction == FileExistsAction.Delete) //check if file exist
+            if (File.Exists(fileName) && fileExistsAction == FileExistsAction.Delete) //check if file exist
             {
                 InputOutputUtilities.DeleteFile(fileName);
             }
@@ -278,7 +278,7 @@ namespace TelreLin.Utilities.AppDomainUtils
             }
 
             var fileName = path + "\\" + FileName;
-            if (File.Exists((fileName))) //check if file exist
+            if (File.Exists(fileName)) //check if file exist
             {
                 switch (fileExistsAction)
                 {
@@ -288,7 +288,7 @@ namespace TelreLin.Utilities.AppDomainUtils
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete((fileName));
+                            File.Delete(fileName);
                         }
                         catch (Exception)
                         {
@@ -370,7 +370,7 @@ namespace TelreLin.Utilities.AppDomainUtils
             }
 
             var fileName = path + "\\" + FileName;
-            if (File.Exists((fileName))) //check if file exist
+            if (File.Exists(fileName)) //check if file exist
             {
                 switch (fileExistsAction)
                 {
@@ -380,7 +380,7 @@ namespace TelreLin.Utilities.AppDomainUtils
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete((fileName));
+                            File.Delete(fileName);
                         }
                         catch (Exception)
                         {
@@ -486,7 +486,7 @@ namespace TelreLin.Utilities.AppDomainUtils
         public static string GetFullPath(string folder, string FileName, FileExistsAction fileExistsAction)
         {
             var fileName = folder + "\\" + FileName;
-            if (File.Exists((fileName))) //check if file exist
+            if (File.Exists(fileName)) //check if file exist
             {
                 switch (fileExistsAction)
                 {
@@ -496,7 +496,7 @@ namespace TelreLin.Utilities.AppDomainUtils
                     case FileExistsAction.DeleteOrAddIndex:
                         try
                         {
-                            File.Delete((fileName));
+                            File.Delete(fileName);
                         }
                         catch (Exception)
                         {
@@ -761,32 +761,32 @@ namespace TelreLin.Utilities.AppDomainUtils
             {
                 var dictLibraryPaths = application.ControlledApplication.GetLibraryPaths();
                 string key;
-                bool flag = false;
+                bool anyRemoved = false;
 
                 key = displayName;
                 if (dictLibraryPaths.ContainsKey(key))
                 {
                     dictLibraryPaths.Remove(key);
-                    flag = true;
+                    anyRemoved = true;
                 }
 
                 key = "T4B " + displayName;
                 if (dictLibraryPaths.ContainsKey(key))
                 {
                     dictLibraryPaths.Remove(key);
-                    flag = true;
+                    anyRemoved = true;
                 }
 
                 key = "T4R " + displayName;
                 if (dictLibraryPaths.ContainsKey(key))
                 {
                     dictLibraryPaths.Remove(key);
-                    flag = true;
+                    anyRemoved = true;
                 }
 
                 // SetLibraryPaths is called only when something was removed, to avoid rewriting an
                 // unchanged set.
-                if (flag)
+                if (anyRemoved)
                 {
                     application.ControlledApplication.SetLibraryPaths(dictLibraryPaths);
                 }
